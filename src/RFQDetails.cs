@@ -16,8 +16,8 @@ namespace PRODIGY_Routine
         public string RequisitionCategory { get; set; }
         public string PurchaseRequestNo { get; set; }
         /// <summary>
-        /// DateTime is a value type: a missing or null date in the reply stays DateTime.MinValue
-        /// instead of failing, so an unset date cannot be told apart from that value.
+        /// DateTime is a value type: a missing date in the reply stays DateTime.MinValue, so an
+        /// unset date cannot be told apart from that value; a null date fails the read.
         /// </summary>
         public DateTime RequestForQuoteDate { get; set; }
         public DateTime RequestForQuoteExpiry { get; set; }
