@@ -6,7 +6,7 @@ namespace PRODIGY_Routine
     /// Shape of the reply for a submitted quote; totalAmount is text here, unlike the numeric PO
     /// amount, so it is not parsed into a number.
     /// </summary>
-    class IsSubmit
+    public class IsSubmit
     {
         public int id { get; set; }
         public string quoteNo { get; set; }

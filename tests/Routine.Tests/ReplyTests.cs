@@ -141,6 +141,29 @@ namespace Routine.Tests
         }
     }
 
+    public class SubmittedQuoteReplyTests
+    {
+        [Fact]
+        public void ReadsQuoteWithNumericTotalAsText()
+        {
+            var quote = JsonConvert.DeserializeObject<IsSubmit>("""
+                {"id": 501, "quoteNo": "QT-501", "status": "Submitted", "quoteDate": "2026-12-10T14:30:00",
+                 "currency": "EUR", "totalAmount": 1500.50, "requestForQuoteNo": "RFQ-042",
+                 "purchaseRequestNo": "PR-7", "vendorLineNumber": 3}
+                """);
+
+            Assert.Equal(501, quote.id);
+            Assert.Equal("QT-501", quote.quoteNo);
+            Assert.Equal("Submitted", quote.status);
+            Assert.Equal(new DateTime(2026, 12, 10, 14, 30, 0), quote.quoteDate);
+            Assert.Equal("EUR", quote.currency);
+            Assert.Equal("1500.50", quote.totalAmount);
+            Assert.Equal("RFQ-042", quote.requestForQuoteNo);
+            Assert.Equal("PR-7", quote.purchaseRequestNo);
+            Assert.Equal(3, quote.vendorLineNumber);
+        }
+    }
+
     public class PurchaseOrderReplyTests
     {
         [Fact]
