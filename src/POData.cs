@@ -11,13 +11,13 @@ namespace PRODIGY_Routine
         /// <summary>
         /// Data
         /// </summary>
-        public Data1 Data { get; set; }
+        public PurchaseOrderCollection Data { get; set; }
     }
 
     /// <summary>
     /// Collection of PurchaseOrder object
     /// </summary>
-    public class Data1
+    public class PurchaseOrderCollection
     {
         /// <summary>
         /// PurchaseOrder object
